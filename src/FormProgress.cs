@@ -14,7 +14,8 @@ namespace Index2Mark {
         }
 
         /// <summary>
-        /// Polls JVStatus and repaints until it equals DownloadCount, then closes itself.
+        /// Polls JVStatus and repaints until it equals DownloadCount or returns an error code, then
+        /// closes itself.
         /// </summary>
         private void FormProgress_Shown(object sender, EventArgs e) {
             int i = 0;
@@ -26,7 +27,7 @@ namespace Index2Mark {
                 i = _Form1.axJVLink1.JVStatus();
 
                 labelProgress.Text = i.ToString() + " / " + JRA_VAN.DownloadCount.ToString();
-                if (i == JRA_VAN.DownloadCount)
+                if (i < 0 || i == JRA_VAN.DownloadCount)
                     break;
 
                 this.Refresh();
